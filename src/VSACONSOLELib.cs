@@ -151,4 +151,29 @@ namespace VSACONSOLELib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
     }
+
+    [Guid("D69EBDF6-494B-11D5-8D2D-002078151F21"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComImport()]
+    public interface _DVSAConsoleEvents {
+    }
+
+    [ComEventInterface(typeof(_DVSAConsoleEvents), typeof(_DVSAConsoleEvents_EventProvider))]
+    public interface _DVSAConsoleEvents_Event {
+    }
+
+    [Guid("D69EBDF5-494B-11D5-8D2D-002078151F21"), CoClass(typeof(VSAConsoleClass))]
+    [ComImport()]
+    public interface VSAConsole : _DVSAConsole, _DVSAConsoleEvents_Event {
+    }
+
+    internal sealed partial class _DVSAConsoleEvents_EventProvider {
+        public void Finalize() {
+            if (this.m_ConnectionPoint == null) {
+                return;
+            }
+            foreach (_DVSAConsoleEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+            }
+        }
+    }
 }
