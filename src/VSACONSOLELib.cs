@@ -26,10 +26,10 @@ namespace VSACONSOLELib {
         
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid IID_IUnknown = new System.Guid(new byte[] { 246, 189, 158, 214, 75, 73, 213, 17, 141, 45, 0, 32, 120, 21, 31, 33 });
+            System.Guid eventsIid = new System.Guid(new byte[] { 246, 189, 158, 214, 75, 73, 213, 17, 141, 45, 0, 32, 120, 21, 31, 33 });
             // This lookup fails when the container has no connection point for this IID. The sink
             // list is created only afterwards, so it stays null if the lookup throws.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_IUnknown, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
