@@ -30,7 +30,7 @@ namespace VSACONSOLELib {
             // This lookup fails when the container has no connection point for this IID. The sink
             // list is created only afterwards, so it stays null if the lookup throws.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
